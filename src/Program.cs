@@ -37,6 +37,7 @@ namespace SusLangBuildLoader
 
             me.Position = pos;
             me.Read(src);
+            me.Dispose();
             
             // The script bytes are decoded as ASCII text before being run.
             Compiler.Execute(Encoding.ASCII.GetString(src));
